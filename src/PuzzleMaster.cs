@@ -13,6 +13,7 @@ public class PuzzleMaster : MonoBehaviour
         if (Mathf.Abs(transform.position.x - transform.parent.position.x) < 100 && Mathf.Abs(transform.position.y - transform.parent.position.y) < 100)
         {
             transform.position = new Vector2(transform.parent.position.x, transform.parent.position.y);
+            gameObject.name = "Placed";
 
         }
 
