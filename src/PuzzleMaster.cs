@@ -19,7 +19,7 @@ public class PuzzleMaster : MonoBehaviour
 
         // The win screen loads once no object named "Match" is left, even when the piece did not
         // snap.
-        if ( GameObject.ReferenceEquals(GameObject.Find("Match"), null))
+        if (GameObject.Find("Match") == null)
         {
             SceneManager.LoadScene("winScreen");
 
