@@ -28,8 +28,7 @@ public class PuzzlePiece : MonoBehaviour, IPointerDownHandler, IPointerUpHandler
             // The z distance from the camera places the piece back on its own plane, not the
             // camera's near plane.
             mPos.z = transform.position.z - Camera.main.transform.position.z;
-            Vector3 tPos = Camera.main.ScreenToWorldPoint(mPos);
-            transform.position = tPos;
+            transform.position = Camera.main.ScreenToWorldPoint(mPos);
         }
     }
 
